@@ -1482,13 +1482,13 @@ namespace Gimbal_Control
         {
             if (protocol.c2.deforg == 0)
             {
-                protocol.c2.deforg = 0;
+                protocol.c2.deforg = 1;
                 protocol.c2.cmd = 22;
                 bt_kj_defog.Text = "Defog OFF";
             }
             else
             {
-                protocol.c2.deforg = 1;
+                protocol.c2.deforg = 0;
                 protocol.c2.cmd = 23;
                 bt_kj_defog.Text = "Defog ON";
             }
@@ -1875,7 +1875,7 @@ namespace Gimbal_Control
             send_check();
         }
         #region ffmpeg解码视频解码
-        static unsafe string GetErrorMessage(int error)  //ffmpeg的错误信息
+        internal static unsafe string GetErrorMessage(int error)  //ffmpeg的错误信息
         {
             var bufferSize = 1024;
             var buffer = stackalloc byte[bufferSize];
