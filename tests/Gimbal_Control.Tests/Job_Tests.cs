@@ -276,54 +276,45 @@ namespace Gimbal_Control.Tests
         [Fact]
         public void Joystick_stick_hat_and_buttons_send_their_frames()
         {
-            string state = Path.GetTempFileName();
-            Environment.SetEnvironmentVariable("JOYSTICK_STATE", state);
-            try
+            using (var stick = new Stick())
+            using (var w = new Window())
+            using (var g = w.Connect())
             {
-                using (var w = new Window())
-                using (var g = w.Connect())
-                {
-                    string[] mapping = { "cb_joy_track_bt", "cb_joy_video_bt", "cb_zoom_far", "cb_zoom_near", "cb_joy_gohome_bt",
-                        "cb_joy_yawmode_bt", "cb_joy_pho_bt", "cb_joy_startrecord_bt", "cb_joy_stoprecord_bt", "cb_joy_pip_bt", "cb_joy_colorbar_bt" };
-                    for (int i = 0; i < mapping.Length; i++)
-                        w.Get<ComboBox>(mapping[i]).SelectedIndex = i;
-                    w.Click("bt_joy_connect");
-                    Assert.Equal("Disconnect", w["bt_joy_connect"].Text);
+                string[] mapping = { "cb_joy_track_bt", "cb_joy_video_bt", "cb_zoom_far", "cb_zoom_near", "cb_joy_gohome_bt",
+                    "cb_joy_yawmode_bt", "cb_joy_pho_bt", "cb_joy_startrecord_bt", "cb_joy_stoprecord_bt", "cb_joy_pip_bt", "cb_joy_colorbar_bt" };
+                for (int i = 0; i < mapping.Length; i++)
+                    w.Get<ComboBox>(mapping[i]).SelectedIndex = i;
+                w.Click("bt_joy_connect");
+                Assert.Equal("Disconnect", w["bt_joy_connect"].Text);
 
-                    File.WriteAllText(state, "X=65534\nY=32767");
-                    byte[] f = g.Main();
-                    Assert.Equal(1, f[5]);
-                    Assert.Equal(new short[] { 2000, 0 }, new[] { S(f, 7), S(f, 9) });
-                    w.Get<CheckBox>("cb_joy_yaw").Checked = true;
-                    Assert.Equal(-2000, S(g.Main(), 7));
-                    File.WriteAllText(state, "");
-                    Assert.Equal(0, S(g.Main(), 7));
+                stick.Set("X=65534\nY=32767");
+                byte[] f = g.Main();
+                Assert.Equal(1, f[5]);
+                Assert.Equal(new short[] { 2000, 0 }, new[] { S(f, 7), S(f, 9) });
+                w.Get<CheckBox>("cb_joy_yaw").Checked = true;
+                Assert.Equal(-2000, S(g.Main(), 7));
+                stick.Set("");
+                Assert.Equal(0, S(g.Main(), 7));
 
-                    File.WriteAllText(state, "hat=9000");
-                    f = g.Main();
-                    Assert.Equal(new byte[] { 0x30, 1, 0 }, new[] { f[15], f[17], f[18] });
-                    File.WriteAllText(state, "");
-                    g.During(200, Protocol_Class.TYPE_MAIN);
+                stick.Set("hat=9000");
+                f = g.Main();
+                Assert.Equal(new byte[] { 0x30, 1, 0 }, new[] { f[15], f[17], f[18] });
+                stick.Set("");
+                g.During(200, Protocol_Class.TYPE_MAIN);
 
-                    File.WriteAllText(state, "buttons=3");
-                    f = g.Main();
-                    Assert.Equal(new byte[] { 9, 2 }, new[] { f[11], f[12] });
-                    File.WriteAllText(state, "");
-                    Assert.Equal(0, g.Main()[11]);
-                    File.WriteAllText(state, "buttons=1");
-                    Window.Pump(150);
-                    File.WriteAllText(state, "");
-                    f = g.Main();
-                    Assert.Equal(new byte[] { 6, 3 }, new[] { f[5], f[15] });
+                stick.Set("buttons=3");
+                f = g.Main();
+                Assert.Equal(new byte[] { 9, 2 }, new[] { f[11], f[12] });
+                stick.Set("");
+                Assert.Equal(0, g.Main()[11]);
+                stick.Set("buttons=1");
+                Window.Pump(150);
+                stick.Set("");
+                f = g.Main();
+                Assert.Equal(new byte[] { 6, 3 }, new[] { f[5], f[15] });
 
-                    w.Click("bt_joy_connect");
-                    Assert.Equal("Connect", w["bt_joy_connect"].Text);
-                }
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("JOYSTICK_STATE", null);
-                File.Delete(state);
+                w.Click("bt_joy_connect");
+                Assert.Equal("Connect", w["bt_joy_connect"].Text);
             }
         }
 

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -131,30 +130,21 @@ namespace Gimbal_Control.Tests
         [Fact]
         public void The_stick_is_divided_by_the_zoom_and_small_deflections_stop()
         {
-            string state = Path.GetTempFileName();
-            Environment.SetEnvironmentVariable("JOYSTICK_STATE", state);
-            try
+            using (var stick = new Stick())
+            using (var w = new Window())
+            using (var g = w.Connect())
             {
-                using (var w = new Window())
-                using (var g = w.Connect())
-                {
-                    g.Send(Gimbal.Telemetry(0, 0, 0, 0, 0, 0, 0, 4));
-                    Assert.True(Window.WaitFor(() => w["lb_zoompos"].Text == "4"));
-                    w.Click("bt_joy_connect");
-                    // X full right: 20 / zoom 4 = 5; Y at 0.3: 0.027 × 20 / 4 = 0.135, over the 0.07 dead zone.
-                    File.WriteAllText(state, "X=65534\nY=" + (int)(32767 - 0.3 * 32767));
-                    byte[] f = g.Main();
-                    Assert.Equal(new short[] { 500, 13 }, new[] { S(f, 7), S(f, 9) });
-                    // Y at 0.2: 0.008 × 20 / 4 = 0.04, inside the dead zone.
-                    File.WriteAllText(state, "X=65534\nY=" + (int)(32767 - 0.2 * 32767));
-                    f = g.Main();
-                    Assert.Equal(new short[] { 500, 0 }, new[] { S(f, 7), S(f, 9) });
-                }
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("JOYSTICK_STATE", null);
-                File.Delete(state);
+                g.Send(Gimbal.Telemetry(0, 0, 0, 0, 0, 0, 0, 4));
+                Assert.True(Window.WaitFor(() => w["lb_zoompos"].Text == "4"));
+                w.Click("bt_joy_connect");
+                // X full right: 20 / zoom 4 = 5; Y at 0.3: 0.027 × 20 / 4 = 0.135, over the 0.07 dead zone.
+                stick.Set("X=65534\nY=" + (int)(32767 - 0.3 * 32767));
+                byte[] f = g.Main();
+                Assert.Equal(new short[] { 500, 13 }, new[] { S(f, 7), S(f, 9) });
+                // Y at 0.2: 0.008 × 20 / 4 = 0.04, inside the dead zone.
+                stick.Set("X=65534\nY=" + (int)(32767 - 0.2 * 32767));
+                f = g.Main();
+                Assert.Equal(new short[] { 500, 0 }, new[] { S(f, 7), S(f, 9) });
             }
         }
 

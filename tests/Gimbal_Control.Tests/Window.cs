@@ -92,6 +92,28 @@ namespace Gimbal_Control.Tests
         }
     }
 
+    /// <summary>The joystick stand-in's state file, named by JOYSTICK_STATE while this lives.</summary>
+    class Stick : IDisposable
+    {
+        readonly string path = System.IO.Path.GetTempFileName();
+
+        public Stick()
+        {
+            Environment.SetEnvironmentVariable("JOYSTICK_STATE", path);
+        }
+
+        public void Set(string state)
+        {
+            System.IO.File.WriteAllText(path, state);
+        }
+
+        public void Dispose()
+        {
+            Environment.SetEnvironmentVariable("JOYSTICK_STATE", null);
+            System.IO.File.Delete(path);
+        }
+    }
+
     /// <summary>The gimbal's end of the TCP link: unwraps what send_disp writes, sends plain frames.</summary>
     class Gimbal : IDisposable
     {
