@@ -236,6 +236,7 @@ namespace Gimbal_Control
                 udpcRecv.Close();
                 udpcSend.Close();
             }
+            if (serial_state == Control_Method.tcp_hi) hi_tcpClient.Close();
             // This short pause gives the receive threads time to exit before the timers and the
             // video decoder are stopped.
             System.Threading.Thread.Sleep(100);

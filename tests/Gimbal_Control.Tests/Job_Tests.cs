@@ -48,6 +48,14 @@ namespace Gimbal_Control.Tests
                 Assert.Equal("Connect", w["bt_serial"].Text);
                 Assert.True(Window.WaitFor(() => gimbal.closed));
             }
+            using (var w = new Window())
+            using (var gimbal = w.Connect())
+            {
+                var receive = w.Get<System.Threading.Thread>("thr_hi_tcp_recv");
+                w.form.Close();
+                Assert.True(receive.Join(3000), "closing the window left the TCP receive thread running");
+                Assert.True(Window.WaitFor(() => gimbal.closed));
+            }
         }
 
         [Fact]

@@ -85,7 +85,7 @@ namespace Gimbal_Control.Tests
 
         public void Dispose()
         {
-            if (this["bt_serial"].Text == "Disconnect") Click("bt_serial");
+            if (!form.IsDisposed && this["bt_serial"].Text == "Disconnect") Click("bt_serial");
             form.Close();
             form.Dispose();
             Pump(50);
