@@ -1899,6 +1899,16 @@ namespace Gimbal_Control
             // 
             this.num_ahrs_latitude.DecimalPlaces = 7;
             this.num_ahrs_latitude.Location = new System.Drawing.Point(50, 48);
+            this.num_ahrs_latitude.Maximum = new decimal(new int[] {
+            90,
+            0,
+            0,
+            0});
+            this.num_ahrs_latitude.Minimum = new decimal(new int[] {
+            90,
+            0,
+            0,
+            -2147483648});
             this.num_ahrs_latitude.Name = "num_ahrs_latitude";
             this.num_ahrs_latitude.Size = new System.Drawing.Size(93, 26);
             this.num_ahrs_latitude.TabIndex = 3;

@@ -368,8 +368,8 @@ namespace Gimbal_Control
                 y = y * y * y * tb_joy_sopeed_sen.Value;    //摇杆速度
                 // For video sources 0 and 2 the speed is divided by the current zoom position, so
                 // the image moves at a similar rate when zoomed in. At zoom 4, a value of 20
-                // becomes 5.
-                if((protocol.c1.video==0)||(protocol.c1.video==2))
+                // becomes 5. A zoom of 0 leaves it undivided, as in the mouse steering below.
+                if(((protocol.c1.video==0)||(protocol.c1.video==2))&&(protocol.d1.zoompos != 0.0f))
                 {
                     x /= protocol.d1.zoompos;
                     y /= protocol.d1.zoompos;
@@ -572,8 +572,9 @@ namespace Gimbal_Control
                 protocol.m.height = (float)num_ahrs_height.Value;
                 protocol.Pack3();
                 // The attitude packet is written straight to the serial port as 43 bytes from
-                // pack_buf[2], bypassing send_disp and the selected connection mode.
-                serialPort1.Write(protocol.pack_buf[2], 0, 43);
+                // pack_buf[2], bypassing send_disp and the selected connection mode; with the
+                // port closed it is not sent.
+                if (serialPort1.IsOpen) serialPort1.Write(protocol.pack_buf[2], 0, 43);
                 time_cnt = 0;
             }
             if (mouse_ctrl_move == 1)
@@ -858,7 +859,7 @@ namespace Gimbal_Control
                 int n = serialPort1.BytesToRead;    //获取缓冲区字节数目
                 byte[] buf = new byte[n];           //声明接收缓冲区数组
                 serialPort1.Read(buf, 0, n);        //读取缓冲区的数据
-                builder.Clear();
+                StringBuilder builder = new StringBuilder();    //本线程自己的,不与发送显示共用
                 if (cb_receive_dis.Checked)
                     {
                             foreach (byte b in buf)
@@ -935,6 +936,7 @@ namespace Gimbal_Control
                         }
                         catch (Exception re) //如果操作时出现错误，提示连接失败
                         {
+                            if (udpcRecv != null) udpcRecv.Close();
                             MessageBox.Show("connet error " + re.Message);
                         }
                     }
@@ -965,7 +967,15 @@ namespace Gimbal_Control
                     }
                     else
                     {
-                        hi_tcpClient = new TcpClient(tb_hi_ip.Text, 2000);
+                        try
+                        {
+                            hi_tcpClient = new TcpClient(tb_hi_ip.Text, 2000);
+                        }
+                        catch (Exception re) //如果操作时出现错误，提示连接失败
+                        {
+                            MessageBox.Show("connet error " + re.Message);
+                            break;
+                        }
                         //创建新线程
                         thr_hi_tcp_recv = new Thread(new ThreadStart(Hi_TCP_RecvThread));
                         //启动线程
@@ -1572,7 +1582,7 @@ namespace Gimbal_Control
             {
                 protocol.c1.recoder = 0;
                 protocol.c1.cmd1 = 0x15;
-                bt_kj_recoder.Text = "Stop Recoder";
+                bt_kj_recoder.Text = "Start Recoder";
             }
             protocol.pack_id = 0;
             protocol.pack_len = 20;
@@ -1628,12 +1638,15 @@ namespace Gimbal_Control
         private void Came_Stop()
         {
             // The 200 ms delay runs on its own thread so that the UI does not block. The stop is
-            // then sent after any zoom command already queued.
+            // then sent on the UI thread, after any zoom command already queued.
             System.Threading.Thread.Sleep(200);
-            protocol.c1.cmd1 = 0;
-            protocol.pack_id = 0;
-            protocol.pack_len = 20;
-            send_check();
+            this.Invoke((MethodInvoker)(() =>
+            {
+                protocol.c1.cmd1 = 0;
+                protocol.pack_id = 0;
+                protocol.pack_len = 20;
+                send_check();
+            }));
         }
 
         private void bt_pid_set_Click(object sender, EventArgs e)
@@ -1870,7 +1883,6 @@ namespace Gimbal_Control
         private void bt_auto_pid_Click(object sender, EventArgs e)
         {
             protocol.a2.cmd = 1;
-            protocol.a2.cmd = 0;
             protocol.pack_id = 1;
             protocol.pack_len = 16;
             send_check();
@@ -1962,8 +1974,9 @@ namespace Gimbal_Control
                         Thread.Sleep(1);
                     }
                 }
-                catch (Exception)
+                catch (Exception re)
                 {
+                    MessageBox.Show("upgrade failed " + re.Message);
                 }
             });
             // As a background thread the upgrade loop does not keep the process alive after the
@@ -2032,6 +2045,8 @@ namespace Gimbal_Control
             if (isGetJoystick)
             {
                 isGetJoystick = false;
+                curJoystick.Unacquire();
+                curJoystick.Dispose();
                 bt_joy_connect.Text = "Connect";
             }
             else

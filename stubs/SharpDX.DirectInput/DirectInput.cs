@@ -52,6 +52,14 @@ namespace SharpDX.DirectInput
         {
         }
 
+        public void Unacquire()
+        {
+        }
+
+        public void Dispose()
+        {
+        }
+
         public JoystickState GetCurrentState()
         {
             var state = new JoystickState();

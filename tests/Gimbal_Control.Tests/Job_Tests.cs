@@ -42,6 +42,13 @@ namespace Gimbal_Control.Tests
         public void Connect_opens_the_tcp_link_and_a_second_press_closes_it()
         {
             using (var w = new Window())
+            {
+                w.Get<TabControl>("tc_control").SelectedIndex = 2;
+                w["tb_hi_ip"].Text = "127.0.0.1";
+                Assert.StartsWith("connet error", Window.Answer(() => w.Click("bt_serial")));
+                Assert.Equal("Connect", w["bt_serial"].Text);
+            }
+            using (var w = new Window())
             using (var gimbal = w.Connect())
             {
                 w.Click("bt_serial");
@@ -415,6 +422,10 @@ namespace Gimbal_Control.Tests
                 Assert.Equal(0x82, Gimbal.Valid(g.Next(Protocol_Class.TYPE_PID), 19)[5]);
                 w.Click("bt_auto_pid");
                 g.Second();
+                // The AHRS send goes to the serial port only: over TCP the timer must not throw.
+                w.Get<CheckBox>("cb_ahrs_send").Checked = true;
+                Window.Pump(200);
+                w.Get<CheckBox>("cb_ahrs_send").Checked = false;
 
                 w["tb_flash_id"].Text = "1A";
                 w["tb_flash_data"].Text = "FF";
@@ -429,6 +440,8 @@ namespace Gimbal_Control.Tests
                 Assert.Equal(3, Gimbal.Valid(g.Next(Protocol_Class.TYPE_X), 32)[5]);
                 g.Send(0x55, 0xAA, 0xDC, 0x05, 0x14, 0x00, 0x40, 0x05 ^ 0x14 ^ 0x40);
                 Assert.True(Window.WaitFor(() => w.Get<bool>("upgrade_start")));
+                // The chunks go to the serial port only, closed here: the upgrade says it failed.
+                Assert.StartsWith("upgrade failed", Window.Dismiss());
 
                 Assert.Equal(new byte[] { 0x55, 0xAA, 0xDC, 0x04, 0x00, 0x00, 0x04 }, g.Next(0));
                 w.Get<CheckBox>("cb_timer_cmd").Checked = false;

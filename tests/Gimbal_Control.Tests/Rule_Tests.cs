@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -145,6 +144,10 @@ namespace Gimbal_Control.Tests
                 stick.Set("X=65534\nY=" + (int)(32767 - 0.2 * 32767));
                 f = g.Main();
                 Assert.Equal(new short[] { 500, 0 }, new[] { S(f, 7), S(f, 9) });
+                // A gimbal that reports zoom 0 leaves the stick undivided: 20, and 0.008 × 20 = 0.16.
+                g.Send(Gimbal.Telemetry(0, 0, 0, 0, 0, 0, 0, 0));
+                f = g.Main();
+                Assert.Equal(new short[] { 2000, 16 }, new[] { S(f, 7), S(f, 9) });
             }
         }
 
@@ -156,35 +159,14 @@ namespace Gimbal_Control.Tests
                 w.Get<TabControl>("tc_video").SelectedIndex = 1;
                 w["tb_ip_video"].Text = "/nonexistent/video.ts";
                 w.Click("bt_open_video");
-                Form box = null;
-                Assert.True(Window.WaitFor(() => (box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != w.form)) != null));
-                Assert.Contains("No such file or directory", Message(box));
-                box.Invoke((MethodInvoker)box.Close);
+                Assert.Contains("No such file or directory", Window.Dismiss());
                 w.Click("bt_open_video");
                 Assert.Equal("open video", w["bt_open_video"].Text);
 
                 w.Get<TabControl>("tc_video").SelectedIndex = 0;
-                string shown = null;
-                var closer = new Timer { Interval = 100 };
-                closer.Tick += (s, e) =>
-                {
-                    box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != w.form);
-                    if (box == null) return;
-                    shown = Message(box);
-                    box.Close();
-                };
-                closer.Start();
-                w.Click("bt_open_video");
-                closer.Stop();
-                Assert.Equal("Please check usb capture connect!", shown);
+                Assert.Equal("Please check usb capture connect!", Window.Answer(() => w.Click("bt_open_video")));
                 Assert.Equal("open video", w["bt_open_video"].Text);
             }
-        }
-
-        /// <summary>The text of Mono's message box.</summary>
-        static string Message(Form box)
-        {
-            return (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
         }
     }
 }

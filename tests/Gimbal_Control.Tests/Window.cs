@@ -83,6 +83,40 @@ namespace Gimbal_Control.Tests
             return gimbal;
         }
 
+        /// <summary>Runs act while a timer closes the message box it shows; gives the box's text, null if none.</summary>
+        public static string Answer(Action act)
+        {
+            string shown = null;
+            var closer = new System.Windows.Forms.Timer { Interval = 100 };
+            closer.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !(f is Gimbal_Control));
+                if (box == null) return;
+                shown = Message(box);
+                box.Close();
+            };
+            closer.Start();
+            act();
+            closer.Stop();
+            return shown;
+        }
+
+        /// <summary>Waits for a message box, from any thread, and closes it; gives its text.</summary>
+        public static string Dismiss()
+        {
+            Form box = null;
+            Assert.True(WaitFor(() => (box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !(f is Gimbal_Control))) != null), "no message box");
+            string shown = Message(box);
+            box.Invoke((MethodInvoker)box.Close);
+            return shown;
+        }
+
+        /// <summary>The text of Mono's message box.</summary>
+        static string Message(Form box)
+        {
+            return (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+        }
+
         public void Dispose()
         {
             if (!form.IsDisposed && this["bt_serial"].Text == "Disconnect") Click("bt_serial");
