@@ -90,7 +90,7 @@ namespace Gimbal_Control.Tests
             var closer = new System.Windows.Forms.Timer { Interval = 100 };
             closer.Tick += (s, e) =>
             {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !(f is Gimbal_Control));
+                Form box = Box();
                 if (box == null) return;
                 shown = Message(box);
                 box.Close();
@@ -105,10 +105,16 @@ namespace Gimbal_Control.Tests
         public static string Dismiss()
         {
             Form box = null;
-            Assert.True(WaitFor(() => (box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !(f is Gimbal_Control))) != null), "no message box");
+            Assert.True(WaitFor(() => (box = Box()) != null), "no message box");
             string shown = Message(box);
             box.Invoke((MethodInvoker)box.Close);
             return shown;
+        }
+
+        /// <summary>The open message box, or null.</summary>
+        static Form Box()
+        {
+            return Application.OpenForms.Cast<Form>().FirstOrDefault(f => !(f is Gimbal_Control));
         }
 
         /// <summary>The text of Mono's message box.</summary>
