@@ -111,7 +111,7 @@ namespace Gimbal_Control
             this.tb_password = new System.Windows.Forms.TextBox();
             this.bt_open_para_set = new System.Windows.Forms.Button();
             this.bt_joy_connect = new System.Windows.Forms.Button();
-            this.tb_joy_sopeed_sen = new System.Windows.Forms.TrackBar();
+            this.tb_joy_speed_sen = new System.Windows.Forms.TrackBar();
             this.groupBox10 = new System.Windows.Forms.GroupBox();
             this.label12 = new System.Windows.Forms.Label();
             this.label45 = new System.Windows.Forms.Label();
@@ -162,7 +162,7 @@ namespace Gimbal_Control
             this.num_ahrs_height = new System.Windows.Forms.NumericUpDown();
             this.label18 = new System.Windows.Forms.Label();
             this.num_ahrs_latitude = new System.Windows.Forms.NumericUpDown();
-            this.num_ahrx_longitude = new System.Windows.Forms.NumericUpDown();
+            this.num_ahrs_longitude = new System.Windows.Forms.NumericUpDown();
             this.label17 = new System.Windows.Forms.Label();
             this.label16 = new System.Windows.Forms.Label();
             this.bt_uart_pass_IR = new System.Windows.Forms.Button();
@@ -230,7 +230,7 @@ namespace Gimbal_Control
             this.tabPage3.SuspendLayout();
             this.tabPage1.SuspendLayout();
             this.tabPage7.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.tb_joy_sopeed_sen)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.tb_joy_speed_sen)).BeginInit();
             this.groupBox10.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.num_track_sec_speed)).BeginInit();
             this.groupBox9.SuspendLayout();
@@ -242,7 +242,7 @@ namespace Gimbal_Control
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDown1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.num_ahrs_height)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.num_ahrs_latitude)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.num_ahrx_longitude)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.num_ahrs_longitude)).BeginInit();
             this.groupBox7.SuspendLayout();
             this.groupBox6.SuspendLayout();
             this.groupBox8.SuspendLayout();
@@ -1121,7 +1121,7 @@ namespace Gimbal_Control
             this.tabPage7.Controls.Add(this.tb_password);
             this.tabPage7.Controls.Add(this.bt_open_para_set);
             this.tabPage7.Controls.Add(this.bt_joy_connect);
-            this.tabPage7.Controls.Add(this.tb_joy_sopeed_sen);
+            this.tabPage7.Controls.Add(this.tb_joy_speed_sen);
             this.tabPage7.Controls.Add(this.groupBox10);
             this.tabPage7.Controls.Add(this.groupBox9);
             this.tabPage7.Controls.Add(this.label37);
@@ -1169,14 +1169,14 @@ namespace Gimbal_Control
             this.bt_joy_connect.UseVisualStyleBackColor = true;
             this.bt_joy_connect.Click += new System.EventHandler(this.bt_joy_connect_Click);
             // 
-            // tb_joy_sopeed_sen
+            // tb_joy_speed_sen
             // 
-            this.tb_joy_sopeed_sen.Location = new System.Drawing.Point(129, 93);
-            this.tb_joy_sopeed_sen.Maximum = 40;
-            this.tb_joy_sopeed_sen.Name = "tb_joy_sopeed_sen";
-            this.tb_joy_sopeed_sen.Size = new System.Drawing.Size(190, 45);
-            this.tb_joy_sopeed_sen.TabIndex = 8;
-            this.tb_joy_sopeed_sen.Value = 20;
+            this.tb_joy_speed_sen.Location = new System.Drawing.Point(129, 93);
+            this.tb_joy_speed_sen.Maximum = 40;
+            this.tb_joy_speed_sen.Name = "tb_joy_speed_sen";
+            this.tb_joy_speed_sen.Size = new System.Drawing.Size(190, 45);
+            this.tb_joy_speed_sen.TabIndex = 8;
+            this.tb_joy_speed_sen.Value = 20;
             // 
             // groupBox10
             // 
@@ -1735,7 +1735,7 @@ namespace Gimbal_Control
             this.groupBox5.Controls.Add(this.num_ahrs_height);
             this.groupBox5.Controls.Add(this.label18);
             this.groupBox5.Controls.Add(this.num_ahrs_latitude);
-            this.groupBox5.Controls.Add(this.num_ahrx_longitude);
+            this.groupBox5.Controls.Add(this.num_ahrs_longitude);
             this.groupBox5.Controls.Add(this.label17);
             this.groupBox5.Controls.Add(this.label16);
             this.groupBox5.Location = new System.Drawing.Point(12, 579);
@@ -1913,23 +1913,23 @@ namespace Gimbal_Control
             this.num_ahrs_latitude.Size = new System.Drawing.Size(93, 26);
             this.num_ahrs_latitude.TabIndex = 3;
             // 
-            // num_ahrx_longitude
+            // num_ahrs_longitude
             // 
-            this.num_ahrx_longitude.DecimalPlaces = 7;
-            this.num_ahrx_longitude.Location = new System.Drawing.Point(50, 19);
-            this.num_ahrx_longitude.Maximum = new decimal(new int[] {
+            this.num_ahrs_longitude.DecimalPlaces = 7;
+            this.num_ahrs_longitude.Location = new System.Drawing.Point(50, 19);
+            this.num_ahrs_longitude.Maximum = new decimal(new int[] {
             180,
             0,
             0,
             0});
-            this.num_ahrx_longitude.Minimum = new decimal(new int[] {
+            this.num_ahrs_longitude.Minimum = new decimal(new int[] {
             180,
             0,
             0,
             -2147483648});
-            this.num_ahrx_longitude.Name = "num_ahrx_longitude";
-            this.num_ahrx_longitude.Size = new System.Drawing.Size(93, 26);
-            this.num_ahrx_longitude.TabIndex = 2;
+            this.num_ahrs_longitude.Name = "num_ahrs_longitude";
+            this.num_ahrs_longitude.Size = new System.Drawing.Size(93, 26);
+            this.num_ahrs_longitude.TabIndex = 2;
             // 
             // label17
             // 
@@ -2459,7 +2459,7 @@ namespace Gimbal_Control
             this.tabPage1.ResumeLayout(false);
             this.tabPage7.ResumeLayout(false);
             this.tabPage7.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.tb_joy_sopeed_sen)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.tb_joy_speed_sen)).EndInit();
             this.groupBox10.ResumeLayout(false);
             this.groupBox10.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.num_track_sec_speed)).EndInit();
@@ -2475,7 +2475,7 @@ namespace Gimbal_Control
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDown1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.num_ahrs_height)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.num_ahrs_latitude)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.num_ahrx_longitude)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.num_ahrs_longitude)).EndInit();
             this.groupBox7.ResumeLayout(false);
             this.groupBox7.PerformLayout();
             this.groupBox6.ResumeLayout(false);
@@ -2535,7 +2535,7 @@ namespace Gimbal_Control
         private System.Windows.Forms.GroupBox groupBox5;
         private System.Windows.Forms.Label label17;
         private System.Windows.Forms.Label label16;
-        private System.Windows.Forms.NumericUpDown num_ahrx_longitude;
+        private System.Windows.Forms.NumericUpDown num_ahrs_longitude;
         private System.Windows.Forms.CheckBox cb_ahrs_send;
         private System.Windows.Forms.Label label19;
         private System.Windows.Forms.DateTimePicker dt_ahrs_time;
@@ -2610,7 +2610,7 @@ namespace Gimbal_Control
         private System.Windows.Forms.CheckBox cb_joy_pitch;
         private System.Windows.Forms.CheckBox cb_joy_yaw;
         private System.Windows.Forms.Button bt_upgrade;
-        private System.Windows.Forms.TrackBar tb_joy_sopeed_sen;
+        private System.Windows.Forms.TrackBar tb_joy_speed_sen;
         private System.Windows.Forms.Label lb_zoompos;
         private System.Windows.Forms.Label label46;
         private System.Windows.Forms.Label label45;

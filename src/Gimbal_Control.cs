@@ -45,7 +45,7 @@ namespace Gimbal_Control
         bool[] joy_button = new bool[15];
         private AutoSize form_autosize = new AutoSize();//自适应界面类
         //_____________________________________________________控制参数
-        float joy_sopeed_sen = 0.0f;   //摇杆灵敏度
+        float joy_speed_sen = 0.0f;   //摇杆灵敏度
         Control_Method serial_state = Control_Method.Unconnected;
 
         private Thread thPlayer;
@@ -84,7 +84,7 @@ namespace Gimbal_Control
         private byte track_state = 0;//跟踪标志
         public int restate = 10;
         public int uppack_cnt = 0;
-        public bool finash = false;
+        public bool finish = false;
         public bool upgrade_start=false;
         public byte[] upgrade_pack = new byte[60];
         private int upgrade_index = 0;
@@ -197,7 +197,7 @@ namespace Gimbal_Control
             if (!string.Equals(settings.cpuid, strCpuID))
                 tabControl1.TabPages[3].Parent = null;
 
-            joy_sopeed_sen = tb_joy_sopeed_sen.Value;
+            joy_speed_sen = tb_joy_speed_sen.Value;
         }
 
         private void pod_FormClosing(object sender, FormClosingEventArgs e)  //窗体关闭进行参数保存，退出端口
@@ -341,11 +341,11 @@ namespace Gimbal_Control
         }
 
         uint time_cnt = 0;
-        uint joystick_seeep_div = 0;
+        uint joystick_speed_div = 0;
         private void timer1_Tick(object sender, EventArgs e)   //50ms计时器
         {
             time_cnt++;
-            joystick_seeep_div++;
+            joystick_speed_div++;
             if (upgrade_start) upgrade_timer++;
             //________________________________________________________摇杆控制部分
             if (isGetJoystick)
@@ -364,8 +364,8 @@ namespace Gimbal_Control
                 // Cubing keeps the sign and flattens the response near centre. With sensitivity
                 // 20, a half deflection of 0.5 gives 0.125 × 20 = 2.5, and full deflection gives
                 // 20.
-                x = x * x * x * tb_joy_sopeed_sen.Value;    //摇杆速度
-                y = y * y * y * tb_joy_sopeed_sen.Value;    //摇杆速度
+                x = x * x * x * tb_joy_speed_sen.Value;    //摇杆速度
+                y = y * y * y * tb_joy_speed_sen.Value;    //摇杆速度
                 // For video sources 0 and 2 the speed is divided by the current zoom position, so
                 // the image moves at a similar rate when zoomed in. At zoom 4, a value of 20
                 // becomes 5. A zoom of 0 leaves it undivided, as in the mouse steering below.
@@ -547,9 +547,9 @@ namespace Gimbal_Control
                     // A speed packet is sent only when the value has changed and more than 2 ticks
                     // have passed since the last one, which limits speed updates to about one
                     // every 150 ms.
-                    if ((x != joy_speed[0] || y != joy_speed[1]) && (joystick_seeep_div >2))
+                    if ((x != joy_speed[0] || y != joy_speed[1]) && (joystick_speed_div >2))
                     {
-                        joystick_seeep_div = 0;
+                        joystick_speed_div = 0;
                         protocol.a1.state = 1;
                         protocol.pack_len = 20;
                         joy_speed[0] = x;
@@ -567,7 +567,7 @@ namespace Gimbal_Control
             if (cb_ahrs_send.Checked)
             {
                 protocol.m.gps_time = dt_ahrs_time.Value;
-                protocol.m.longitude = (float)num_ahrx_longitude.Value;
+                protocol.m.longitude = (float)num_ahrs_longitude.Value;
                 protocol.m.latitude = (float)num_ahrs_latitude.Value;
                 protocol.m.height = (float)num_ahrs_height.Value;
                 protocol.Pack3();
@@ -759,7 +759,7 @@ namespace Gimbal_Control
                             this.Invoke((MethodInvoker)(() =>
                             {
                                 lb_pitch_angle.Text = protocol.b1.pitch_angle.ToString("0.##");
-                                lb_yaw_angle.Text = protocol.b1.yaw_anlge.ToString("0.##");
+                                lb_yaw_angle.Text = protocol.b1.yaw_angle.ToString("0.##");
                                 switch (protocol.d1.video)
                                 {
                                     case 0:
@@ -1491,15 +1491,15 @@ namespace Gimbal_Control
 
         private void bt_kj_defog_Click(object sender, EventArgs e)
         {
-            if (protocol.c2.deforg == 0)
+            if (protocol.c2.defog == 0)
             {
-                protocol.c2.deforg = 1;
+                protocol.c2.defog = 1;
                 protocol.c2.cmd = 22;
                 bt_kj_defog.Text = "Defog OFF";
             }
             else
             {
-                protocol.c2.deforg = 0;
+                protocol.c2.defog = 0;
                 protocol.c2.cmd = 23;
                 bt_kj_defog.Text = "Defog ON";
             }

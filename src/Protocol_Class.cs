@@ -64,7 +64,7 @@ namespace Gimbal_Control
         public class C2_Class
         {
             public byte cmd;
-            public byte deforg;
+            public byte defog;
         }
 
         /// <summary>跟踪控制</summary>
@@ -140,11 +140,11 @@ namespace Gimbal_Control
         public class B1_Class
         {
             public byte[] buf = new byte[6];
-            public float yaw_anlge, pitch_angle;
+            public float yaw_angle, pitch_angle;
 
             public void Pro()
             {
-                yaw_anlge = BitConverter.ToInt16(buf, 0) * 360.0f / 65536;
+                yaw_angle = BitConverter.ToInt16(buf, 0) * 360.0f / 65536;
                 pitch_angle = BitConverter.ToInt16(buf, 2) * 360.0f / 65536;
             }
         }
@@ -188,7 +188,7 @@ namespace Gimbal_Control
             byte[] b = Begin(1, 16);
             b[5] = a2.cmd;
             b[6] = c2.cmd;
-            b[7] = c2.deforg;
+            b[7] = c2.defog;
             b[8] = e2.cmd;
             Put(b, 9, e2.para1);
             Put(b, 11, e2.para2);
