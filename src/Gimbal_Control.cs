@@ -740,7 +740,7 @@ namespace Gimbal_Control
                     rx_class.pack_cnt = 0;
                     switch (rx_class.pack[4])
                     {
-                        case 0x40: //读到应答
+                        case Protocol_Class.TYPE_TELEMETRY: //读到应答
                             // The telemetry reply is split by fixed offsets: 22 bytes from offset
                             // 5, 1 byte from 27, 6 bytes from 28 and 12 bytes from 34. It
                             // therefore reads pack up to index 45, and any change to the reply
@@ -786,7 +786,7 @@ namespace Gimbal_Control
                                 lb_height.Text = protocol.t1.aim_height.ToString();
                             }));
                             break;
-                        case 0x14:  //升级报文应答
+                        case Protocol_Class.TYPE_UPGRADE:  //升级报文应答
                             // Only the high nibble of byte 6 carries the upgrade reply state. It
                             // is mapped to restate 0 to 4, which the upgrade loop polls.
                             switch(rx_class.pack[6]&0xf0)
@@ -2008,7 +2008,7 @@ namespace Gimbal_Control
             // The length byte counts the 5 bytes from type through payload start offset, plus the
             // data. A full chunk gives 55.
             upgrade_pack[3] = (byte)(length + 5);
-            upgrade_pack[4] = 0x14;
+            upgrade_pack[4] = Protocol_Class.TYPE_UPGRADE;
             // The packet number is split so that the low 8 bits go to byte 5 and bits 8 to 11 are
             // ORed into the low nibble of byte 6. The high nibble of byte 6 stays free for the
             // last-packet flag. Packet 300 (0x12C) gives byte 5 = 0x2C and byte 6 low nibble =
