@@ -409,7 +409,7 @@ namespace Gimbal_Control
                 {
                     // Hat positions are in hundredths of a degree: 0 is up, 9000 is right, 18000
                     // is down and 27000 is left. Diagonals fall through without action.
-                    switch ((int)state.PointOfViewControllers[0])
+                    switch (state.PointOfViewControllers[0])
                     {
                         case 0:
                             bt_track_up_Click(sender, e);
@@ -560,8 +560,6 @@ namespace Gimbal_Control
                         send_check();
                     }
                 }
-                
-                int z = state.Z;
             }
             //________________________________________________________姿态报文
             if (cb_ahrs_send.Checked)
@@ -638,9 +636,7 @@ namespace Gimbal_Control
                 if(time_cnt>20)
                 {
                     time_cnt = 0;
-                    byte[] buf;
-                    buf = new byte[]{0x55,0xAA,0xDC,0x04,0x00,0x00,0x04};
-                    send_disp(buf,7);
+                    send_disp(new byte[]{0x55,0xAA,0xDC,0x04,0x00,0x00,0x04},7);
                 }
             }
         }
@@ -1043,9 +1039,8 @@ namespace Gimbal_Control
                 //接收TCP服务端发来的消息
                 try
                 {
-                    int recv;
                     var bytes = new byte[100];
-                    recv = stream.Read(bytes, 0, 100);
+                    int recv = stream.Read(bytes, 0, 100);
                     if (recv > 0)
                     {
                         buffer.AddRange(bytes.Take(recv));
@@ -1893,8 +1888,7 @@ namespace Gimbal_Control
             var bufferSize = 1024;
             var buffer = stackalloc byte[bufferSize];
             ffmpeg.av_strerror(error, buffer, (ulong)bufferSize);
-            var message = Marshal.PtrToStringAnsi((IntPtr)buffer);
-            return message;
+            return Marshal.PtrToStringAnsi((IntPtr)buffer);
         }
         #endregion
 
@@ -2052,14 +2046,12 @@ namespace Gimbal_Control
             else
             {
                 DirectInput directInput = new DirectInput();
-                DeviceType t1 = DeviceType.Gamepad;
-                DeviceType t2 = DeviceType.Joystick;
                 // Find a Joystick Guid
                 foreach (var deviceInstance in directInput.GetDevices())
                 {
                     // Every gamepad or joystick found is acquired in turn, so the last matching
                     // device becomes curJoystick.
-                    if ((t1 == deviceInstance.Type) || (t2 == deviceInstance.Type))
+                    if ((deviceInstance.Type == DeviceType.Gamepad) || (deviceInstance.Type == DeviceType.Joystick))
                     {
                         curJoystick = new Joystick(directInput, deviceInstance.InstanceGuid);
                         curJoystick.Acquire();

@@ -2,7 +2,7 @@
 // It holds only the members the form calls. One joystick is listed while the environment
 // variable JOYSTICK_STATE names a file; GetCurrentState reads that file on every call.
 // The file holds "name=value" lines, each optional:
-//   X=32767  Y=32767  Z=32767   axes, 0 to 65535, centred at 32767
+//   X=32767  Y=32767           axes, 0 to 65535, centred at 32767
 //   buttons=1 5                 pressed buttons, numbered from 1 as the form's "button1" ...
 //   hat=-1                      point of view in hundredths of a degree, -1 when released
 using System;
@@ -34,7 +34,7 @@ namespace SharpDX.DirectInput
 
     public class JoystickState
     {
-        public int X = 32767, Y = 32767, Z = 32767;
+        public int X = 32767, Y = 32767;
         public bool[] Buttons = new bool[128];
         public int[] PointOfViewControllers = { -1, -1, -1, -1 };
     }
@@ -72,7 +72,6 @@ namespace SharpDX.DirectInput
                 {
                     case "X": state.X = int.Parse(value); break;
                     case "Y": state.Y = int.Parse(value); break;
-                    case "Z": state.Z = int.Parse(value); break;
                     case "hat": state.PointOfViewControllers[0] = int.Parse(value); break;
                     case "buttons":
                         foreach (string b in value.Split(new[] { ' ', ',' }, StringSplitOptions.RemoveEmptyEntries))
