@@ -397,7 +397,7 @@ namespace Gimbal_Control
                         }
                         else
                         {
-                            protocol.e1.cmd = 1;//开始跟踪
+                            protocol.e1.cmd = 1;//停止跟踪
                             protocol.a1.state = 1;
                         }
                         protocol.pack_id = 0;

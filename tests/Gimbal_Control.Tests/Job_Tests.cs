@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Gimbal_Control.Tests
 {
-    /// <summary>One test a job of JOBS.md, through the window as the program runs it.</summary>
+    /// <summary>One test for each thing the window does, through the window as the program runs it.</summary>
     public class Job_Tests
     {
         static short S(byte[] f, int at) { return BitConverter.ToInt16(f, at); }

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Gimbal_Control.Tests
 {
-    /// <summary>The rules the jobs rest on: frames, the receive parser, send_check, the wheel, the stick, video errors.</summary>
+    /// <summary>The rules the window's work rests on: frames, the receive parser, send_check, the wheel, the stick, video errors.</summary>
     public class Rule_Tests
     {
         static short S(byte[] f, int at) { return BitConverter.ToInt16(f, at); }
